@@ -1,0 +1,88 @@
+using System.Windows.Forms;
+namespace NumericBox
+{
+    public class NumericBox: TextBox
+    {
+        private bool nonNumber;
+        private int Intnumber;
+        private double Doublenumber;
+        private decimal Decimalnumber;
+        public NumericBox()
+        {
+            this.Text = "0";
+            Intnumber = 0;
+            Doublenumber = 0;
+            Decimalnumber = 0;
+            nonNumber = false;
+            KeyDown += new KeyEventHandler(NumericTextBox_KeyDown);
+            KeyPress += new KeyPressEventHandler(NumericTextBox_KeyPress);
+        }
+        /// <summary>
+        /// KeyDown fires before KeyPress for the same key, so the flag set here decides whether
+        /// KeyPress drops the character.
+        /// </summary>
+        private void NumericTextBox_KeyDown(object o, KeyEventArgs e)
+        {
+            // The flag is reset on every key so a rejected key does not block the next one.
+            nonNumber = false;
+            // Top-row digits and numeric-keypad digits are separate Keys ranges, so both are
+            // checked; Backspace is also let through.
+            if (e.KeyCode < Keys.D0 || e.KeyCode > Keys.D9)
+            {
+                if (e.KeyCode < Keys.NumPad0 || e.KeyCode > Keys.NumPad9)
+                {
+                    if (e.KeyCode != Keys.Back)
+                    {
+                        nonNumber = true;
+                    }
+                }
+            }
+        }
+        private void NumericTextBox_KeyPress(object o, KeyPressEventArgs e)
+        {
+            // Marking the press handled keeps the character out of the text.
+            if (nonNumber == true) e.Handled = true;
+        }
+        public int IntNumber
+        {
+            get
+            {
+                // Reading this property replaces the text with "0", so it clears the box and
+                // returns 0.
+                this.Text = "0";
+                Intnumber = int.Parse(this.Text);
+                return Intnumber;
+            }
+            set
+            {
+                Intnumber = value;
+            }
+        }
+        public double DoubleNumber
+        {
+            get
+            {
+                this.Text = "0";
+                Doublenumber = double.Parse(this.Text);
+                return Doublenumber;
+            }
+            set
+            {
+                Doublenumber = value;
+            }
+        }
+        public decimal DecimalNumber
+        {
+            get
+            {
+                this.Text = "0";
+                Decimalnumber = decimal.Parse(this.Text);
+                return Decimalnumber;
+            }
+            set
+            {
+                Decimalnumber = value;
+            }
+        }
+    }
+}
