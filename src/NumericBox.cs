@@ -47,41 +47,43 @@ namespace NumericBox
         {
             get
             {
-                // Reading this property replaces the text with "0", so it clears the box and
-                // returns 0.
-                this.Text = "0";
+                // An empty box reads as 0 and shows "0" again.
+                if (this.Text == "") this.Text = "0";
                 Intnumber = int.Parse(this.Text);
                 return Intnumber;
             }
             set
             {
                 Intnumber = value;
+                this.Text = value.ToString();
             }
         }
         public double DoubleNumber
         {
             get
             {
-                this.Text = "0";
+                if (this.Text == "") this.Text = "0";
                 Doublenumber = double.Parse(this.Text);
                 return Doublenumber;
             }
             set
             {
                 Doublenumber = value;
+                this.Text = value.ToString();
             }
         }
         public decimal DecimalNumber
         {
             get
             {
-                this.Text = "0";
+                if (this.Text == "") this.Text = "0";
                 Decimalnumber = decimal.Parse(this.Text);
                 return Decimalnumber;
             }
             set
             {
                 Decimalnumber = value;
+                this.Text = value.ToString();
             }
         }
     }
