@@ -26,8 +26,8 @@ namespace NumericBox
             // The flag is reset on every key so a rejected key does not block the next one.
             nonNumber = false;
             // Top-row digits and numeric-keypad digits are separate Keys ranges, so both are
-            // checked; Backspace is also let through.
-            if (e.KeyCode < Keys.D0 || e.KeyCode > Keys.D9)
+            // checked; Backspace is also let through. A top-row key with Shift gives a symbol.
+            if (e.KeyCode < Keys.D0 || e.KeyCode > Keys.D9 || e.Shift)
             {
                 if (e.KeyCode < Keys.NumPad0 || e.KeyCode > Keys.NumPad9)
                 {

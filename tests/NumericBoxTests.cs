@@ -23,6 +23,7 @@ namespace NumericBox
             Assert.False(box.Drops(Keys.NumPad7, '7'));
             Assert.False(box.Drops(Keys.Back, '\b'));
             Assert.True(box.Drops(Keys.A, 'a'));
+            Assert.True(box.Drops(Keys.D1 | Keys.Shift, '!'));
             Assert.False(box.Drops(Keys.D3, '3'));
         }
         [Fact]
